@@ -1,0 +1,51 @@
+using System;
+using TaxSpirit.Model;
+
+namespace TaxSpirit.BLL {
+    /// <summary>
+    /// 稿酬 BLL 。
+    /// </summary>
+    public class WritingTax {
+        /// <summary>
+        /// 计算个税（默认加征系数0.2）。
+        /// </summary>
+        /// <param name="income">总收入。</param>
+        /// <returns></returns>
+        public static WritingInfo Calc(decimal income) {
+            return Calc(income, 0.2M);
+        }
+
+        /// <summary>
+        /// 计算个税。
+        /// </summary>
+        /// <param name="income">总收入。</param>
+        /// <param name="rate">增收系数（0.2、0.1、0）。</param>
+        /// <returns></returns>
+        public static WritingInfo Calc(decimal income, decimal rate) {
+            WritingInfo info = new WritingInfo {
+                Income = income,
+                Rate = rate
+            };
+
+            //计算费用
+            decimal fee = 800;
+            if (info.Income > 4000) fee = info.Income * 0.2M;
+            info.Deduct = Math.Round(fee, 2, MidpointRounding.AwayFromZero);
+
+            //计算应纳税所得额
+            info.TaxableIncome = info.Income - info.Deduct;
+
+            //计算个税
+            decimal tax = info.TaxableIncome * info.Rate;
+
+            //税额四舍五入
+            info.Tax = Math.Round(tax, 2, MidpointRounding.AwayFromZero);
+
+            //计算税后收入
+            info.IncomeAT = info.Income - info.Tax;
+
+            return info;
+
+        }
+    }
+}
