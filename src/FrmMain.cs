@@ -82,7 +82,14 @@ namespace TaxSpirit
             //初始化底部
             initBottomLinks();
 
-            string source = HtmlHelper.GetUrlHtmlSource("http://www.vendor.example/", HtmlCode.GB2312, 5000);
+            try
+            {
+                string source = HtmlHelper.GetUrlHtmlSource("http://www.vendor.example/", HtmlCode.GB2312, 5000);
+            }
+            catch
+            {
+                //catch
+            }
         }
         /// <summary>
         /// 设置窗口跟随鼠标拖拽
@@ -254,7 +261,7 @@ namespace TaxSpirit
         {
             try
             {
-                Process.Start("http://www.vendor.example/");
+                System.Diagnostics.Process.Start("http://www.vendor.example/");
             }
             catch
             { 
@@ -280,7 +287,7 @@ namespace TaxSpirit
         {
             try
             {
-                Process.Start("http://www.vendor.example/");
+                System.Diagnostics.Process.Start("http://www.vendor.example/");
             }
             catch
             { 
@@ -297,7 +304,7 @@ namespace TaxSpirit
         {
             try
             {
-                Process.Start("http://www.vendor.example/profession/");
+                System.Diagnostics.Process.Start("http://www.vendor.example/profession/");
             }
             catch
             { 
@@ -314,7 +321,7 @@ namespace TaxSpirit
         {
             try
             {
-                Process.Start("http://www.vendor.example/profession/");
+                System.Diagnostics.Process.Start("http://www.vendor.example/profession/");
             }
             catch
             { 

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using TaxSpirit.BLL;
-using TaxSpirit.Helper;
 using TaxSpirit.Model;
 
 namespace TaxSpirit.Process {
