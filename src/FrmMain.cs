@@ -690,7 +690,7 @@ namespace TaxSpirit
             // 
             this.cMenuHomePage.Name = "cMenuHomePage";
             this.cMenuHomePage.Size = new Size(163, 22);
-            this.cMenuHomePage.Text = "";
+            this.cMenuHomePage.Text = "首页";
             this.cMenuHomePage.Click += new EventHandler(this.cMenuHomePage_Click);
             // 
             // toolStripMenuItem1
@@ -702,7 +702,7 @@ namespace TaxSpirit
             // 
             this.cMenuExit.Name = "cMenuExit";
             this.cMenuExit.Size = new Size(163, 22);
-            this.cMenuExit.Text = "";
+            this.cMenuExit.Text = "退出";
             this.cMenuExit.Click += new EventHandler(this.cMenuExit_Click);
             // 
             // updateTimer

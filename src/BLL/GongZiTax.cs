@@ -201,12 +201,12 @@ namespace TaxSpirit.BLL {
                 taxRank.Rate = 0.25M;
                 taxRank.Deduct = 1005;
             }
-            else if (tax > 7745M && tax <= 13725M) {
+            else if (tax > 7745M && tax <= 13745M) {
                 taxRank.Index = 5;
                 taxRank.Rate = 0.30M;
                 taxRank.Deduct = 2755;
             }
-            else if (tax > 13725M && tax <= 22495M) {
+            else if (tax > 13745M && tax <= 22495M) {
                 taxRank.Index = 6;
                 taxRank.Rate = 0.35M;
                 taxRank.Deduct = 5505;

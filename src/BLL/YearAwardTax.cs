@@ -40,10 +40,10 @@ namespace TaxSpirit.BLL {
             else if (incomeAT > 82005 && incomeAT <= 86955) {
                 income = ((incomeAT - 1005) / 0.75M);
             }
-            else if (incomeAT > 296775 && incomeAT <= 316005) {
+            else if (incomeAT > 296755 && incomeAT <= 316005) {
                 income = (incomeAT - 2755) / 0.7M;
             }
-            else if (incomeAT > 434505 && incomeAT <= 464775) {
+            else if (incomeAT > 434505 && incomeAT <= 464755) {
                 income = (incomeAT - 5505) / 0.65M;
             }
             else if (incomeAT > 541505 && incomeAT <= 629505) {
@@ -74,10 +74,10 @@ namespace TaxSpirit.BLL {
             else if (incomeAT > 86955 && incomeAT <= 316005) {
                 income = ((incomeAT - 1005) / 0.75M);
             }
-            else if (incomeAT > 316005 && incomeAT <= 464775) {
+            else if (incomeAT > 316005 && incomeAT <= 464755) {
                 income = (incomeAT - 2755) / 0.7M;
             }
-            else if (incomeAT > 464775 && incomeAT <= 629505) {
+            else if (incomeAT > 464755 && incomeAT <= 629505) {
                 income = (incomeAT - 5505) / 0.65M;
             }
             else {

@@ -372,7 +372,7 @@ namespace TaxSpirit.Calc {
             this.label16.Name = "label16";
             this.label16.Size = new Size(22, 15);
             this.label16.TabIndex = 63;
-            this.label16.Text = "";
+            this.label16.Text = "元";
 
             this.label15.AutoSize = true;
             this.label15.BackColor = Color.Transparent;
@@ -381,7 +381,7 @@ namespace TaxSpirit.Calc {
             this.label15.Name = "label15";
             this.label15.Size = new Size(22, 15);
             this.label15.TabIndex = 62;
-            this.label15.Text = "";
+            this.label15.Text = "元";
 
             this.label14.AutoSize = true;
             this.label14.BackColor = Color.Transparent;
@@ -390,7 +390,7 @@ namespace TaxSpirit.Calc {
             this.label14.Name = "label14";
             this.label14.Size = new Size(22, 15);
             this.label14.TabIndex = 61;
-            this.label14.Text = "";
+            this.label14.Text = "元";
 
             this.label13.AutoSize = true;
             this.label13.BackColor = Color.Transparent;
@@ -399,7 +399,7 @@ namespace TaxSpirit.Calc {
             this.label13.Name = "label13";
             this.label13.Size = new Size(15, 15);
             this.label13.TabIndex = 60;
-            this.label13.Text = "";
+            this.label13.Text = "%";
 
             this.label12.AutoSize = true;
             this.label12.BackColor = Color.Transparent;
@@ -408,7 +408,7 @@ namespace TaxSpirit.Calc {
             this.label12.Name = "label12";
             this.label12.Size = new Size(22, 15);
             this.label12.TabIndex = 59;
-            this.label12.Text = "";
+            this.label12.Text = "元";
 
             this.label11.AutoSize = true;
             this.label11.BackColor = Color.Transparent;
@@ -417,7 +417,7 @@ namespace TaxSpirit.Calc {
             this.label11.Name = "label11";
             this.label11.Size = new Size(22, 15);
             this.label11.TabIndex = 58;
-            this.label11.Text = "";
+            this.label11.Text = "元";
 
             this.label10.AutoSize = true;
             this.label10.BackColor = Color.Transparent;
@@ -426,7 +426,7 @@ namespace TaxSpirit.Calc {
             this.label10.Name = "label10";
             this.label10.Size = new Size(22, 15);
             this.label10.TabIndex = 57;
-            this.label10.Text = "";
+            this.label10.Text = "元";
 
             this.label9.AutoSize = true;
             this.label9.BackColor = Color.Transparent;
@@ -435,7 +435,7 @@ namespace TaxSpirit.Calc {
             this.label9.Name = "label9";
             this.label9.Size = new Size(22, 15);
             this.label9.TabIndex = 56;
-            this.label9.Text = "";
+            this.label9.Text = "元";
 
             this.txtDeduct.Location = new Point(142, 282);
             this.txtDeduct.Margin = new Padding(5, 3, 5, 3);
@@ -466,7 +466,7 @@ namespace TaxSpirit.Calc {
             this.label8.Name = "label8";
             this.label8.Size = new Size(82, 15);
             this.label8.TabIndex = 52;
-            this.label8.Text = "";
+            this.label8.Text = "速算扣除数";
 
             this.label7.AutoSize = true;
             this.label7.BackColor = Color.Transparent;
@@ -476,7 +476,7 @@ namespace TaxSpirit.Calc {
             this.label7.Name = "label7";
             this.label7.Size = new Size(37, 15);
             this.label7.TabIndex = 51;
-            this.label7.Text = "";
+            this.label7.Text = "税率";
 
             this.label6.AutoSize = true;
             this.label6.BackColor = Color.Transparent;
@@ -486,7 +486,7 @@ namespace TaxSpirit.Calc {
             this.label6.Name = "label6";
             this.label6.Size = new Size(97, 15);
             this.label6.TabIndex = 50;
-            this.label6.Text = "";
+            this.label6.Text = "应纳税所得额";
 
             this.txtIncomeAT.ForeColor = Color.Blue;
             this.txtIncomeAT.Location = new Point(142, 366);
@@ -564,7 +564,7 @@ namespace TaxSpirit.Calc {
             this.label1.Name = "label1";
             this.label1.Size = new Size(67, 15);
             this.label1.TabIndex = 15;
-            this.label1.Text = "";
+            this.label1.Text = "收入金额";
 
             this.pictureBox1.BackColor = Color.Transparent;
             this.pictureBox1.BackgroundImageLayout = ImageLayout.None;
@@ -670,7 +670,7 @@ namespace TaxSpirit.Calc {
             this.lblDetail.Name = "lblDetail";
             this.lblDetail.Size = new Size(143, 15);
             this.lblDetail.TabIndex = 160;
-            this.lblDetail.Text = "";
+            this.lblDetail.Text = "查看应纳税计算全过程";
             this.lblDetail.Click += new EventHandler(this.lblDetail_Click);
 
             this.label25.AutoSize = true;

@@ -430,7 +430,7 @@ namespace TaxSpirit.Calc
             label16.Name = "label16";
             label16.Size = new Size(22, 15);
             label16.TabIndex = 95;
-            label16.Text = "label16";
+            label16.Text = "元";
             // label15
             label15.AutoSize = true;
             label15.BackColor = Color.Transparent;
@@ -438,7 +438,7 @@ namespace TaxSpirit.Calc
             label15.Name = "label15";
             label15.Size = new Size(22, 15);
             label15.TabIndex = 94;
-            label15.Text = "label15";
+            label15.Text = "元";
             // label14
             label14.AutoSize = true;
             label14.BackColor = Color.Transparent;
@@ -446,7 +446,7 @@ namespace TaxSpirit.Calc
             label14.Name = "label14";
             label14.Size = new Size(22, 15);
             label14.TabIndex = 93;
-            label14.Text = "label14";
+            label14.Text = "元";
             // label13
             label13.AutoSize = true;
             label13.BackColor = Color.Transparent;
@@ -454,7 +454,7 @@ namespace TaxSpirit.Calc
             label13.Name = "label13";
             label13.Size = new Size(15, 15);
             label13.TabIndex = 92;
-            label13.Text = "label13";
+            label13.Text = "%";
             // label12
             label12.AutoSize = true;
             label12.BackColor = Color.Transparent;
@@ -462,7 +462,7 @@ namespace TaxSpirit.Calc
             label12.Name = "label12";
             label12.Size = new Size(22, 15);
             label12.TabIndex = 91;
-            label12.Text = "label12";
+            label12.Text = "元";
             // label9
             label9.AutoSize = true;
             label9.BackColor = Color.Transparent;
@@ -470,7 +470,7 @@ namespace TaxSpirit.Calc
             label9.Name = "label9";
             label9.Size = new Size(22, 15);
             label9.TabIndex = 88;
-            label9.Text = "label9";
+            label9.Text = "元";
             // txtRate
             txtRate.Location = new Point(142, 200);
             txtRate.Name = "txtRate";
@@ -496,7 +496,7 @@ namespace TaxSpirit.Calc
             label8.Name = "label8";
             label8.Size = new Size(37, 15);
             label8.TabIndex = 84;
-            label8.Text = "label8";
+            label8.Text = "税率";
             // label7
             label7.AutoSize = true;
             label7.BackColor = Color.Transparent;
@@ -504,7 +504,7 @@ namespace TaxSpirit.Calc
             label7.Name = "label7";
             label7.Size = new Size(97, 15);
             label7.TabIndex = 83;
-            label7.Text = "label7";
+            label7.Text = "应纳税所得额";
             // label6
             label6.AutoSize = true;
             label6.BackColor = Color.Transparent;
@@ -512,7 +512,7 @@ namespace TaxSpirit.Calc
             label6.Name = "label6";
             label6.Size = new Size(67, 15);
             label6.TabIndex = 82;
-            label6.Text = "label6";
+            label6.Text = "费用扣除数";
             // txtIncomeAT
             txtIncomeAT.ForeColor = Color.Blue;
             txtIncomeAT.Location = new Point(142, 326);
@@ -555,7 +555,7 @@ namespace TaxSpirit.Calc
             label1.Name = "label1";
             label1.Size = new Size(67, 15);
             label1.TabIndex = 70;
-            label1.Text = "label1";
+            label1.Text = "纳税人收入";
             // label17
             label17.AutoSize = true;
             label17.BackColor = Color.Transparent;
@@ -563,7 +563,7 @@ namespace TaxSpirit.Calc
             label17.Name = "label17";
             label17.Size = new Size(22, 15);
             label17.TabIndex = 102;
-            label17.Text = "label17";
+            label17.Text = "元";
             // txtDeduct
             txtDeduct.Location = new Point(142, 242);
             txtDeduct.Name = "txtDeduct";
@@ -577,7 +577,7 @@ namespace TaxSpirit.Calc
             label18.Name = "label18";
             label18.Size = new Size(82, 15);
             label18.TabIndex = 100;
-            label18.Text = "label18";
+            label18.Text = "速算扣除数";
             // pictureBox2
             pictureBox2.BackColor = Color.Transparent;
             pictureBox2.Image = (Image)resources.GetObject("pictureBox2.Image");
@@ -692,7 +692,7 @@ namespace TaxSpirit.Calc
             lblDetail.Name = "lblDetail";
             lblDetail.Size = new Size(143, 15);
             lblDetail.TabIndex = 169;
-            lblDetail.Text = "lblDetail";
+            lblDetail.Text = "查看应纳税计算全过程";
             lblDetail.Click += lblDetail_Click;
             // UCLabour
             AutoScaleDimensions = new SizeF(8f, 15f);

@@ -27,8 +27,8 @@ namespace TaxSpirit.Process
                 {
                     sb.AppendLine("因为劳务收入>4000.");
                     sb.AppendLine("应纳税所得额=收入 - 收入*20%");
-                    sb.AppendLine(string.Format("                 ={0}*80%", labourInfo.Fee.ToString("f2")));
-                    sb.AppendLine(string.Format("                 ={0}", labourInfo.Fee.ToString("f2")));
+                    sb.AppendLine(string.Format("                 ={0}*80%", labourInfo.Income.ToString("f2")));
+                    sb.AppendLine(string.Format("                 ={0}", labourInfo.TaxableIncome.ToString("f2")));
                 }
 
                 sb.AppendLine();
