@@ -118,7 +118,7 @@ namespace TaxSpirit.Calc
             this.Name = "FrmYearAwardAntiTax";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "由税后总额反推奖金";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -78,7 +78,7 @@ namespace TaxSpirit.MsgBox
             this.Name = "FrmMsgInfoBox";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             ((ISupportInitialize)(this.pBoxIcon)).EndInit();
             this.ResumeLayout(false);
         }
