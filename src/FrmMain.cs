@@ -336,8 +336,8 @@ namespace TaxSpirit
         /// <param name="e"></param>
         private void updateTimer_Tick(object sender, EventArgs e)
         {
-            updateTimer.Stop();
             if (!_needUpdate) return;
+            updateTimer.Stop();
             if (DialogResult.Yes == MessageBox.Show("《个税精灵2015》有新版本需要您升级，现在升级吗？", "提示信息", MessageBoxButtons.YesNo, MessageBoxIcon.Information))
             {
                 Tools.openPage(_updateUrl);

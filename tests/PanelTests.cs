@@ -51,7 +51,10 @@ namespace TaxSpirit.Tests
                 Ui.Enter(Ui.Get<TextBox>(panel, "txtIncome"));
                 Assert.Equal("3,495.00", Ui.Text(panel, "txtTax"));
                 Assert.Equal("32,505.00", Ui.Text(panel, "txtIncomeAT"));
-                Assert.Contains("应纳税额=3495.00", Ui.Detail(panel));
+                string detail = Ui.Detail(panel);
+                // The tax is worked out from the whole award, at the rate of its monthly average.
+                Assert.Matches(new Regex(@"(?m)^应纳税额=36000\.00×10\.00%-105\.00"), detail);
+                Assert.Contains("应纳税额=3495.00", detail);
 
                 Ui.Fill(panel, "txtIncome", "");
                 Ui.Fill(panel, "txtTax", "3495");

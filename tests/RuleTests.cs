@@ -155,6 +155,10 @@ namespace TaxSpirit.Tests
             Assert.Equal(800, SpecialTax.Calc(5000).Tax);
             Assert.Equal(800, WritingTax.Calc(5000).Tax);
             Assert.Equal(400, WritingTax.Calc(5000, 0.1M).Tax);
+            // Under 800 nothing is left to tax.
+            Assert.Equal(500, LeaseTax.Calc(500).IncomeAT);
+            Assert.Equal(500, SpecialTax.Calc(500).IncomeAT);
+            Assert.Equal(500, WritingTax.Calc(500).IncomeAT);
         }
 
         [Fact]

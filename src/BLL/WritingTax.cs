@@ -33,7 +33,7 @@ namespace TaxSpirit.BLL {
             info.Deduct = Math.Round(fee, 2, MidpointRounding.AwayFromZero);
 
             //计算应纳税所得额
-            info.TaxableIncome = info.Income - info.Deduct;
+            info.TaxableIncome = Math.Max(info.Income - info.Deduct, 0);
 
             //计算个税
             decimal tax = info.TaxableIncome * info.Rate;

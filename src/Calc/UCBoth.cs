@@ -134,6 +134,8 @@ namespace TaxSpirit.Calc {
             this.txtTax.Clear();
             this.txtYearAwardTax.Clear();
             this.txtYearAwardAT.Clear();
+            this.lblDetail.Tag = null;
+            this.lblDetail.Enabled = false;
         }
 
         /// <summary>

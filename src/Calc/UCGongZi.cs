@@ -210,8 +210,8 @@ namespace TaxSpirit.Calc {
         }
 
         /// <summary>
-        /// Only the five output boxes are cleared. The input boxes and lblDetail.Tag are left as
-        /// they are.
+        /// The five output boxes are cleared and the stored result is dropped, so the detail link
+        /// is disabled until the next successful calculation. The input boxes are left as they are.
         /// </summary>
         private void clearCalcResults() {
             this.txtTaxableIncome.Clear();
@@ -219,6 +219,8 @@ namespace TaxSpirit.Calc {
             this.txtDeduct.Clear();
             this.txtTax.Clear();
             this.txtIncomeAT.Clear();
+            this.lblDetail.Tag = null;
+            this.lblDetail.Enabled = false;
         }
 
         /// <summary>

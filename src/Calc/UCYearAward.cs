@@ -67,6 +67,7 @@ namespace TaxSpirit.Calc
 
 		private void clearCalcResults()
 		{
+			this.txtBlind.Clear();
 			this.txtAverage.Clear();
 			this.txtDeduct.Clear();
 			this.txtIncomeAT.Clear();
@@ -136,7 +137,10 @@ namespace TaxSpirit.Calc
 				this.calc();
 				if (maxYearAwardByIncomeAT.HasValue)
 				{
-					new FrmYearAwardAntiTax(minYearAwardByIncomeAT, maxYearAwardByIncomeAT.Value).ShowDialog();
+					using (FrmYearAwardAntiTax frmYearAwardAntiTax = new FrmYearAwardAntiTax(minYearAwardByIncomeAT, maxYearAwardByIncomeAT.Value))
+					{
+						frmYearAwardAntiTax.ShowDialog();
+					}
 				}
 			}
 			catch

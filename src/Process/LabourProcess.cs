@@ -66,6 +66,7 @@ namespace TaxSpirit.Process
             sb.AppendLine("含税级距　　　　　　　　　　税率 　　　　　速算扣除数");
             sb.AppendLine("不超过20000元　　　　　　 20%　　　　　　　 0");
             sb.AppendLine("超过20000元至50000元的部分 30%               2,000.00");
+            sb.AppendLine("超过50000元的部分          40%               7,000.00");
             return sb.ToString();
         }
 

@@ -24,7 +24,7 @@ namespace TaxSpirit.Process
             sb.AppendLine(string.Format("月均收入={0}", yearAwardInfo.Average.ToString("F2")));
             sb.AppendLine();
 
-            sb.AppendLine(string.Format("应纳税额={0}×{1}-{2}", yearAwardInfo.Average.ToString("F2"), formatRate(yearAwardInfo.Rate), yearAwardInfo.Deduct.ToString("F2")));
+            sb.AppendLine(string.Format("应纳税额={0}×{1}-{2}", yearAwardInfo.Income.ToString("F2"), formatRate(yearAwardInfo.Rate), yearAwardInfo.Deduct.ToString("F2")));
 
             sb.AppendLine("");
             sb.AppendLine(buildRateTableYearAward());

@@ -17,11 +17,12 @@ namespace TaxSpirit.Utils
 		public static String GetWebClient(String url)
 		{
 			String strResult = "";
-			System.Net.WebClient MyWebClient = new System.Net.WebClient();
-			System.IO.Stream NetConn = MyWebClient.OpenRead(url);
-			System.IO.StreamReader SReader = new System.IO.StreamReader(NetConn, System.Text.Encoding.Unicode);
-			strResult = SReader.ReadToEnd();
-			NetConn.Close();
+			using (System.Net.WebClient MyWebClient = new System.Net.WebClient())
+			using (System.IO.Stream NetConn = MyWebClient.OpenRead(url))
+			using (System.IO.StreamReader SReader = new System.IO.StreamReader(NetConn, System.Text.Encoding.UTF8))
+			{
+				strResult = SReader.ReadToEnd();
+			}
 			return strResult;
 		}
 
@@ -118,11 +119,13 @@ namespace TaxSpirit.Utils
 		{
 			string strPath = System.IO.Path.Combine(path, System.IO.Path.GetFileName(url));
 			strPath = strPath.Replace(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3142), "");
+			System.IO.FileStream fs = null;
+			System.Net.HttpWebResponse response = null;
 			try
 			{
-				System.IO.FileStream fs = new System.IO.FileStream(strPath, System.IO.FileMode.CreateNew, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
+				fs = new System.IO.FileStream(strPath, System.IO.FileMode.CreateNew, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
 				System.Net.HttpWebRequest r = System.Net.WebRequest.Create(url) as System.Net.HttpWebRequest;
-				System.Net.HttpWebResponse response = r.GetResponse() as System.Net.HttpWebResponse;
+				response = r.GetResponse() as System.Net.HttpWebResponse;
 				System.IO.Stream stream = response.GetResponseStream();
 				byte[] b = new byte[1024];
 				int i = stream.Read(b, 0, b.Length);
@@ -137,6 +140,13 @@ namespace TaxSpirit.Utils
 			}
 			catch
 			{
+				//下载失败时关闭响应，并删除本次新建的文件
+				if (response != null) response.Close();
+				if (fs != null)
+				{
+					fs.Close();
+					System.IO.File.Delete(strPath);
+				}
 				return false;
 			}
 		}
@@ -146,11 +156,13 @@ namespace TaxSpirit.Utils
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static bool HttpDownload(string url, string fullPath)
 		{
+			System.IO.FileStream fs = null;
+			System.Net.HttpWebResponse response = null;
 			try
 			{
-				System.IO.FileStream fs = new System.IO.FileStream(fullPath, System.IO.FileMode.CreateNew, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
+				fs = new System.IO.FileStream(fullPath, System.IO.FileMode.CreateNew, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite);
 				System.Net.HttpWebRequest r = System.Net.WebRequest.Create(url) as System.Net.HttpWebRequest;
-				System.Net.HttpWebResponse response = r.GetResponse() as System.Net.HttpWebResponse;
+				response = r.GetResponse() as System.Net.HttpWebResponse;
 				System.IO.Stream stream = response.GetResponseStream();
 				byte[] b = new byte[1024];
 				int i = stream.Read(b, 0, b.Length);
@@ -166,6 +178,13 @@ namespace TaxSpirit.Utils
 			catch (Exception ex)
 			{
 				string strTemp = ex.Message;
+				//下载失败时关闭响应，并删除本次新建的文件
+				if (response != null) response.Close();
+				if (fs != null)
+				{
+					fs.Close();
+					System.IO.File.Delete(fullPath);
+				}
 				return false;
 			}
 		}
