@@ -96,16 +96,16 @@ namespace TaxSpirit
         /// </summary>
         private void setFromMouseDrag()
         {
-            this.MouseDown += new MouseEventHandler(FrmProcess_MouseDown);
-            this.MouseMove += new MouseEventHandler(FrmProcess_MouseMove);
-            this.MouseUp += new MouseEventHandler(FrmProcess_MouseUp);
+            this.MouseDown += new MouseEventHandler(FrmMain_MouseDown);
+            this.MouseMove += new MouseEventHandler(FrmMain_MouseMove);
+            this.MouseUp += new MouseEventHandler(FrmMain_MouseUp);
         }
         /// <summary>
         /// 鼠标弹起事件
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmProcess_MouseUp(object sender, MouseEventArgs e)
+        private void FrmMain_MouseUp(object sender, MouseEventArgs e)
         {
             //此处修正了鼠标左右键同时按下无效的问题
             if (e.Button == MouseButtons.Left)
@@ -119,7 +119,7 @@ namespace TaxSpirit
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmProcess_MouseMove(object sender, MouseEventArgs e)
+        private void FrmMain_MouseMove(object sender, MouseEventArgs e)
         {
             if (isMouseDown)
             {
@@ -133,7 +133,7 @@ namespace TaxSpirit
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void FrmProcess_MouseDown(object sender, MouseEventArgs e)
+        private void FrmMain_MouseDown(object sender, MouseEventArgs e)
         {
             //此处修正了鼠标左右键同时按下有效的问题
             if (e.Button == MouseButtons.Left)

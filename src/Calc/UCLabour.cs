@@ -76,7 +76,7 @@ namespace TaxSpirit.Calc
             InitializeComponent();
         }
 
-        private void UCService_Load(object sender, EventArgs e)
+        private void UCLabour_Load(object sender, EventArgs e)
         {
             // The buttons get their Tags here, before any mouse handler can run, because every
             // handler unboxes the Tag and would throw on a null one.
@@ -735,7 +735,7 @@ namespace TaxSpirit.Calc
             Font = new Font(SystemFonts.DefaultFont.FontFamily, 11f);
             Name = "UCLabour";
             Size = new Size(1022, 461);
-            Load += UCService_Load;
+            Load += UCLabour_Load;
             ((ISupportInitialize)pictureBox2).EndInit();
             ((ISupportInitialize)pictureBox1).EndInit();
             ((ISupportInitialize)btnAntiTax).EndInit();
