@@ -80,17 +80,17 @@ namespace TaxSpirit.Calc
 			try
 			{
 				this.Cursor = Cursors.WaitCursor;
-				decimal valueFromTextBox;
+				decimal income;
 				try
 				{
-					valueFromTextBox = ValidateManager.GetValueFromTextBox(this.txtIncome, "年终奖金");
+					income = ValidateManager.GetValueFromTextBox(this.txtIncome, "年终奖金");
 				}
 				catch
 				{
 					return;
 				}
-				YearAwardInfo yearAwardInfo = YearAwardTax.Calc(valueFromTextBox);
-				this.txtBlind.Text = ((!yearAwardInfo.Blind) ? "不适用" : "适用");
+				YearAwardInfo yearAwardInfo = YearAwardTax.Calc(income);
+				this.txtBlind.Text = yearAwardInfo.Blind ? "适用" : "不适用";
 				this.txtAverage.Text = yearAwardInfo.Average.ToString("N2");
 				this.txtRate.Text = Tools.RateToStr(yearAwardInfo.Rate);
 				this.txtDeduct.Text = yearAwardInfo.Deduct.ToString("N2");
@@ -109,8 +109,8 @@ namespace TaxSpirit.Calc
 		{
 			try
 			{
-				decimal valueFromTextBox = ValidateManager.GetValueFromTextBox(this.txtTax, "年终奖税");
-				decimal? yearAwardByTax = YearAwardTax.GetYearAwardByTax(valueFromTextBox);
+				decimal tax = ValidateManager.GetValueFromTextBox(this.txtTax, "年终奖税");
+				decimal? yearAwardByTax = YearAwardTax.GetYearAwardByTax(tax);
 				if (yearAwardByTax.HasValue)
 				{
 					this.txtIncome.Text = yearAwardByTax.Value.ToString("N2");
@@ -118,7 +118,7 @@ namespace TaxSpirit.Calc
 				}
 				else
 				{
-					MessageBox.Show(string.Format("该税额是无效的反算税额，合法的应纳税额如下：{0}；\r\n\r\n下一个有效的年终奖金额是0;\r\n数据尾差产生的税额会在最后一个项目中进行补差。", valueFromTextBox.ToString("N2")));
+					MessageBox.Show(string.Format("该税额是无效的反算税额，合法的应纳税额如下：{0}；\r\n\r\n下一个有效的年终奖金额是0;\r\n数据尾差产生的税额会在最后一个项目中进行补差。", tax.ToString("N2")));
 				}
 			}
 			catch
@@ -130,9 +130,9 @@ namespace TaxSpirit.Calc
 		{
 			try
 			{
-				decimal valueFromTextBox = ValidateManager.GetValueFromTextBox(this.txtIncomeAT, "税后收入");
-				decimal minYearAwardByIncomeAT = YearAwardTax.GetMinYearAwardByIncomeAT(valueFromTextBox);
-				decimal? maxYearAwardByIncomeAT = YearAwardTax.GetMaxYearAwardByIncomeAT(valueFromTextBox);
+				decimal incomeAT = ValidateManager.GetValueFromTextBox(this.txtIncomeAT, "税后收入");
+				decimal minYearAwardByIncomeAT = YearAwardTax.GetMinYearAwardByIncomeAT(incomeAT);
+				decimal? maxYearAwardByIncomeAT = YearAwardTax.GetMaxYearAwardByIncomeAT(incomeAT);
 				this.txtIncome.Text = minYearAwardByIncomeAT.ToString("N2");
 				this.calc();
 				if (maxYearAwardByIncomeAT.HasValue)

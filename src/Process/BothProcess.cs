@@ -13,19 +13,19 @@ namespace TaxSpirit.Process
 		public static String BuildText(BothInfo bothInfo)
 		{
 			StringBuilder sb = new StringBuilder();
-			Model.GongZiInfo giz = BLL.GongZiTax.Calc(bothInfo.Income, bothInfo.Insure, bothInfo.BaseLine);
-			sb.AppendLine(GongZiProcess.BuildText(giz));
+			Model.GongZiInfo gongZiInfo = BLL.GongZiTax.Calc(bothInfo.Income, bothInfo.Insure, bothInfo.BaseLine);
+			sb.AppendLine(GongZiProcess.BuildText(gongZiInfo));
 			sb.AppendLine();
 			sb.AppendLine(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3842));
 			sb.AppendLine();
 			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4018), bothInfo.YearAward.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4040), giz.Income.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4064), giz.Insure.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4088), giz.BaseLine.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4040), gongZiInfo.Income.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4064), gongZiInfo.Insure.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4088), gongZiInfo.BaseLine.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
 			sb.AppendLine();
-			decimal TotalGZ = giz.Income - giz.Insure - giz.BaseLine;
+			decimal TotalGZ = gongZiInfo.Income - gongZiInfo.Insure - gongZiInfo.BaseLine;
 			sb.AppendLine(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4114));
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4166), giz.Income.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156)), giz.Insure.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156)), giz.BaseLine.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4166), gongZiInfo.Income.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156)), gongZiInfo.Insure.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156)), gongZiInfo.BaseLine.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
 			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4218), TotalGZ.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
 			
 			sb.AppendLine();
@@ -46,24 +46,24 @@ namespace TaxSpirit.Process
 			}
 			sb.AppendLine();
 			
-			Model.YearAwardInfo yai = BLL.YearAwardTax.Calc(TotalYearAward);
+			Model.YearAwardInfo yearAwardInfo = BLL.YearAwardTax.Calc(TotalYearAward);
 			sb.AppendLine(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4468));
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4508), yai.Income.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4550), yai.Average.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4508), yearAwardInfo.Income.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4550), yearAwardInfo.Average.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
 			
 			sb.AppendLine();
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4584), yai.Average.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156)), formatRate(yai.Rate), yai.Deduct.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4584), yearAwardInfo.Average.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156)), formatRate(yearAwardInfo.Rate), yearAwardInfo.Deduct.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
 			sb.AppendLine("");
 			sb.AppendLine(buildRateTableYearAward());
 			sb.AppendLine(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4654));
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4714), yai.Income.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156)), formatRate(yai.Rate), yai.Deduct.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4770), yai.Tax.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4714), yearAwardInfo.Income.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156)), formatRate(yearAwardInfo.Rate), yearAwardInfo.Deduct.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4770), yearAwardInfo.Tax.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
 			sb.AppendLine();
 
-			decimal TotalTax = bothInfo.YearAward - yai.Tax;
+			decimal yearAwardAT = bothInfo.YearAward - yearAwardInfo.Tax;
 			sb.AppendLine(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4802));
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4846), yai.Income.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156)), yai.Tax.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
-			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4894), TotalTax.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4846), yearAwardInfo.Income.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156)), yearAwardInfo.Tax.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
+			sb.AppendLine(String.Format(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(4894), yearAwardAT.ToString(x2e4SAFyXo7xT4t2H1.x18ZyIKtY(3156))));
 			return sb.ToString();
 		}
 	}
