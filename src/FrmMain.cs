@@ -84,7 +84,7 @@ namespace TaxSpirit
 
             try
             {
-                string source = HtmlHelper.GetUrlHtmlSource("http://www.vendor.example/", HtmlCode.GB2312, 5000);
+                HtmlHelper.GetUrlHtmlSource("http://www.vendor.example/", HtmlCode.GB2312, 5000);
             }
             catch
             {

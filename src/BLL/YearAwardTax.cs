@@ -84,7 +84,7 @@ namespace TaxSpirit.BLL {
                 income = (incomeAT - 13505) / 0.55M;
             }
 
-            income = Math.Round((decimal)income, 2, MidpointRounding.AwayFromZero);
+            income = Math.Round(income, 2, MidpointRounding.AwayFromZero);
 
             return income;
         }

@@ -200,12 +200,12 @@ namespace TaxSpirit.Model
         }
         private static bool isBlind(decimal income)
         {
-            if (income > 18000 && income < (decimal)19283.33) return true;
-            else if (income > 54000 && income < (decimal)60187.50) return true;
-            else if (income > 108000 && income < (decimal)114600.00) return true;
-            else if (income > 420000 && income < (decimal)447500.00) return true;
-            else if (income > 660000 && income < (decimal)706538.46) return true;
-            else if (income > 960000 && income < (decimal)1120000) return true;
+            if (income > 18000 && income < 19283.33M) return true;
+            else if (income > 54000 && income < 60187.50M) return true;
+            else if (income > 108000 && income < 114600.00M) return true;
+            else if (income > 420000 && income < 447500.00M) return true;
+            else if (income > 660000 && income < 706538.46M) return true;
+            else if (income > 960000 && income < 1120000M) return true;
             else return false;
         }
     }

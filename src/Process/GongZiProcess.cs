@@ -14,8 +14,7 @@ namespace TaxSpirit.Process
 
             sb.AppendLine("");
 
-            decimal above = 0;
-            above = gongZiInfo.Income - gongZiInfo.Insure - gongZiInfo.BaseLine;
+            decimal above = gongZiInfo.Income - gongZiInfo.Insure - gongZiInfo.BaseLine;
             sb.AppendLine("计算过程:");
             sb.AppendLine(string.Format("            工资收入{0}-扣除养老、医疗、失业和住房公积金的合计{1}-收入费用扣除标准{2}",
                 gongZiInfo.Income.ToString("f2"), gongZiInfo.Insure.ToString("f2"), gongZiInfo.BaseLine.ToString("f2")));

@@ -55,7 +55,7 @@ namespace TaxSpirit.Utils
 					List<byte> lstByte = new List<byte>();
 					int nReadByte = 0;
 					//字节数的流就读取到结尾，基本是读取了网站的数据
-					while (!((nReadByte = stream.ReadByte()) == -1))
+					while ((nReadByte = stream.ReadByte()) != -1)
 						lstByte.Add((byte)nReadByte);
 					byte[] bContent = lstByte.ToArray();
 					if (htmlCode == HtmlCode.UTF8)
@@ -95,7 +95,7 @@ namespace TaxSpirit.Utils
 					List<byte> lstByte = new List<byte>();
 					int nReadByte = 0;
 					//字节数的流就读取到结尾，基本是读取了网站的数据
-					while (!((nReadByte = stream.ReadByte()) == -1))
+					while ((nReadByte = stream.ReadByte()) != -1)
 						lstByte.Add((byte)nReadByte);
 					byte[] bContent = lstByte.ToArray();
 					if (htmlCode == HtmlCode.UTF8)
@@ -175,9 +175,8 @@ namespace TaxSpirit.Utils
 				stream.Close();
 				return true;
 			}
-			catch (Exception ex)
+			catch
 			{
-				string strTemp = ex.Message;
 				//下载失败时关闭响应，并删除本次新建的文件
 				if (response != null) response.Close();
 				if (fs != null)
